@@ -15,10 +15,10 @@ public class RotatingLightScr : MonoBehaviour {
 	void Update () 
 	{
 		eulerAngles.y = eulerAngles.y + rotSpeed * Time.deltaTime;
-		// Wrapping to zero keeps the angle bounded, but any overshoot past 360 is dropped.
+		// Taking 360 off keeps the angle bounded and the overshoot past 360.
 		if(eulerAngles.y >= 360)
 		{
-			eulerAngles.y = 0;
+			eulerAngles.y = eulerAngles.y - 360;
 		}
 		transform.localEulerAngles = eulerAngles;
 	}

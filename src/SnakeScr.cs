@@ -18,10 +18,10 @@ public class SnakeScr : MonoBehaviour
 	void Update ()
 	{
 		currRotation.z = currRotation.z + rotSpeed * Time.deltaTime;
-		// Wrapping to zero drops any overshoot past 360 degrees.
+		// Taking 360 off keeps any overshoot past 360 degrees.
 		if(currRotation.z >= 360)
 		{
-			currRotation.z = 0;
+			currRotation.z = currRotation.z - 360;
 		}
 		transform.localEulerAngles = currRotation;
 	}

@@ -48,8 +48,8 @@ public class ScriptTests
 	{
 		GameObject snake = new GameObject("Snake");
 		snake.transform.localEulerAngles = new Vector3 { x = 10, y = 20 };
-		Frames(Play<SnakeScr>(snake), 1, 0.75f);
-		Assert.Equal(new Vector3 { x = 10, y = 20, z = 135 }, snake.transform.localEulerAngles);
+		Frames(Play<SnakeScr>(snake), 3, 0.75f);
+		Assert.Equal(new Vector3 { x = 10, y = 20, z = 45 }, snake.transform.localEulerAngles);
 		snake.SendMessage("OnTriggerEnter", new GameObject("Rock").AddComponent<Collider>());
 		Assert.Null(Application.loadedLevelName);
 		snake.SendMessage("OnTriggerEnter", player);
@@ -67,8 +67,8 @@ public class ScriptTests
 	public void LightTurns ()
 	{
 		RotatingLightScr light = Play<RotatingLightScr>(new GameObject("Light"));
-		Frames(light, 2, 0.3f);
-		Assert.Equal(216, light.transform.localEulerAngles.y, 3);
+		Frames(light, 4, 0.3f);
+		Assert.Equal(72, light.transform.localEulerAngles.y, 3);
 	}
 
 	[Fact]
